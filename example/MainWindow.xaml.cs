@@ -1,5 +1,4 @@
 using System.Windows;
-using DravaNex.Controls;
 
 namespace DravaNex.Controls.Example
 {
