@@ -81,6 +81,9 @@ namespace DravaNex.Controls.Tests
                 var named = style!.DescendantsAndSelf().Attributes().SelectMany(a => Regex.Matches(a.Value, @"\w+")).Select(m => m.Value).ToHashSet();
                 foreach (string property in properties.Where(p => !CodeOnly.Contains(name + "." + p)))
                     Assert.True(named.Contains(property), $"the {name} style does not read {property}");
+                // A Setter refuses the expression that a TemplateBinding makes, so the style would throw when it loads.
+                foreach (XElement setter in style.Descendants().Where(e => e.Name.LocalName == "Setter"))
+                    Assert.False(((string?)setter.Attribute("Value") ?? "").StartsWith("{TemplateBinding"), $"a Setter in the {name} style takes its value from a TemplateBinding");
             }
         }
 
