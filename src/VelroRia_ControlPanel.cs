@@ -27,6 +27,11 @@ namespace DravaNex.Controls
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
+            // Release the buttons from the previous template's panel, so they can be added to the new one.
+            if (dockPanelControl != null)
+            {
+                dockPanelControl.Children.Clear();
+            }
             // The template must contain a DockPanel named "dockPanel". Otherwise this is null and
             // the next line throws.
             dockPanelControl = GetTemplateChild("dockPanel") as DockPanel;
@@ -38,8 +43,7 @@ namespace DravaNex.Controls
             if (ButtonLeft != null)
             {
                 DockPanel.SetDock(ButtonLeft, Dock.Left);
-                // A button already parented elsewhere cannot be added here. Applying the template
-                // again re-adds the same children.
+                // A button already parented elsewhere cannot be added here.
                 dockPanelControl.Children.Add(ButtonLeft);
             }
             if (ButtonUp != null)
@@ -77,44 +81,44 @@ namespace DravaNex.Controls
              DependencyProperty.Register("ButtonUp", typeof(VelroRia_CircleButton), typeof(VelroRia_ControlPanel));
 
         /// <summary>
-        /// Registered as VelroRia_CircleButton but read as VelroRia_MovingButton, so the getter
-        /// only succeeds when a VelroRia_MovingButton is stored.
+        /// Registered and read as VelroRia_CircleButton, so a plain circle button or a
+        /// VelroRia_MovingButton may be stored.
         /// </summary>
-        public VelroRia_MovingButton ButtonUp
+        public VelroRia_CircleButton ButtonUp
         {
-            get { return (VelroRia_MovingButton)GetValue(ButtonUpProperty); }
+            get { return (VelroRia_CircleButton)GetValue(ButtonUpProperty); }
             set { SetValue(ButtonUpProperty, value); }
         }
         public static readonly DependencyProperty ButtonBottomProperty =
              DependencyProperty.Register("ButtonBottom", typeof(VelroRia_CircleButton), typeof(VelroRia_ControlPanel));
-        public VelroRia_MovingButton ButtonBottom
+        public VelroRia_CircleButton ButtonBottom
         {
-            get { return (VelroRia_MovingButton)GetValue(ButtonBottomProperty); }
+            get { return (VelroRia_CircleButton)GetValue(ButtonBottomProperty); }
             set { SetValue(ButtonBottomProperty, value); }
         }
 
 
         public static readonly DependencyProperty ButtonLeftProperty =
             DependencyProperty.Register("ButtonLeft", typeof(VelroRia_CircleButton), typeof(VelroRia_ControlPanel));
-        public VelroRia_MovingButton ButtonLeft
+        public VelroRia_CircleButton ButtonLeft
         {
-            get { return (VelroRia_MovingButton)GetValue(ButtonLeftProperty); }
+            get { return (VelroRia_CircleButton)GetValue(ButtonLeftProperty); }
             set { SetValue(ButtonLeftProperty, value); }
         }
 
         public static readonly DependencyProperty ButtonRightProperty =
              DependencyProperty.Register("ButtonRight", typeof(VelroRia_CircleButton), typeof(VelroRia_ControlPanel));
-        public VelroRia_MovingButton ButtonRight
+        public VelroRia_CircleButton ButtonRight
         {
-            get { return (VelroRia_MovingButton)GetValue(ButtonRightProperty); }
+            get { return (VelroRia_CircleButton)GetValue(ButtonRightProperty); }
             set { SetValue(ButtonRightProperty, value); }
         }
 
         public static readonly DependencyProperty ButtonHomeProperty =
              DependencyProperty.Register("ButtonHome", typeof(VelroRia_CircleButton), typeof(VelroRia_ControlPanel));
-        public VelroRia_MovingButton ButtonHome
+        public VelroRia_CircleButton ButtonHome
         {
-            get { return (VelroRia_MovingButton)GetValue(ButtonHomeProperty); }
+            get { return (VelroRia_CircleButton)GetValue(ButtonHomeProperty); }
             set { SetValue(ButtonHomeProperty, value); }
         }
 
