@@ -26,8 +26,8 @@ namespace DravaNex.Controls
 
             // Both hooks are needed. SizeChanged can fire before Loaded, and the IsLoaded check
             // skips that call.
-            Loaded += (d, e) => { SizeChang(); };
-            SizeChanged += (d, e) => { SizeChang(); };
+            Loaded += (d, e) => { UpdateCornerRadius(); };
+            SizeChanged += (d, e) => { UpdateCornerRadius(); };
         }
 
         static VelroRia_Border()
@@ -36,7 +36,7 @@ namespace DravaNex.Controls
         }
 
 
-        private void SizeChang()
+        private void UpdateCornerRadius()
         {
             if (AutoCornerRadius && IsLoaded)
             {
