@@ -72,7 +72,7 @@ namespace DravaNex.Controls
         /// <summary>
         /// A static event shared by every instance. Nothing in this class raises it.
         /// </summary>
-        public static event System.EventHandler<System.ComponentModel.PropertyChangedEventArgs> StaticPropertyChanged;
+        public static event System.EventHandler<PropertyChangedEventArgs> StaticPropertyChanged;
 
         /// <summary>
         /// 用于提示的数字
